@@ -1216,7 +1216,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
     /// A type not in the array gets -1 from IndexOf.
     /// </summary>
     protected override int GetKeyImpl(System.Type type) => System.Array.IndexOf(knownTypes, type);
-    protected internal override void Serialize(int key, object value, ProtoWriter writer)
+    protected override void Serialize(int key, object value, ProtoWriter writer)
     {
         // An unknown key writes nothing.
         switch (key)
@@ -1256,7 +1256,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 break;
         }
     }
-    protected internal override object Deserialize(int key, object value, ProtoReader reader)
+    protected override object Deserialize(int key, object value, ProtoReader reader)
     {
         object result = null;
         switch (key)

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ProtoBufClientData
+{
+    public class ClearCondition
+    {
+        public Dictionary<int, int> m_clearConditionDictionary;
+    }
+}
