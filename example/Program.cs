@@ -29,8 +29,8 @@ public static class Program
         {
             Console.WriteLine($"stage {s.Number}: {s.Column}x{s.Row}, moves {s.MoveLimit}, score limit {s.ScoreLimit}, tile {s.TileWidth}x{s.TileHeight}, stars {s.Star1Score}/{s.Star2Score}/{s.Star3Score}/{s.StarMaxScore}");
             Console.WriteLine("  clear: " + string.Join(", ", s.clearCondition.m_clearConditionDictionary.Select(p => $"{p.Key}={p.Value}"))
-                + "; spawnable: " + string.Join(", ", s.SpawnableTileInfos.Select(t => $"{t.kind}/{t.color}/{t.count}/{t.probability}"))
-                + "; magic hat: " + string.Join(", ", s.MagicHatTileInfos.Select(t => $"{t.kind}/{t.color}/{t.count}/{t.probability}"))
+                + "; spawnable: " + Tiles(s.SpawnableTileInfos)
+                + "; magic hat: " + Tiles(s.MagicHatTileInfos)
                 + "; limits: " + string.Join(", ", s.SpawnTileLimits.Select(l => $"{l.kind}/{l.color}/{l.maxInBoard}/{l.maxInStage}")));
             Console.WriteLine("  by column: " + string.Join(", ", s.SpawnableTileInfoIndexByColumn.Select(p => $"{p.Key}=[{(p.Value == null ? "" : string.Join(" ", p.Value))}]"))
                 + "; presets kind/color/count/wrapper/wrapper count/underlay/underlay count: "
@@ -41,6 +41,8 @@ public static class Program
         }
         return 0;
     }
+
+    private static string Tiles(List<TileInfo> tiles) => string.Join(", ", tiles.Select(t => $"{t.kind}/{t.color}/{t.count}/{t.probability}"));
 
     private static StageSpec Stage(int number, Portal.Type exitType)
     {

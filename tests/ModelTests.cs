@@ -68,13 +68,17 @@ public class ModelTests
         Assert.Equivalent(FullInfo(), Read(Write(FullInfo()), typeof(StageSpecInfo)), strict: true);
     }
 
-    public static IEnumerable<object[]> OtherTypes() => new[]
+    public static IEnumerable<object[]> OtherTypes()
     {
-        new object[] { FullSpec(1).clearCondition }, new object[] { FullSpec(1).MultiTiles[0] }, new object[] { FullSpec(1).PortalList[0] },
-        new object[] { FullSpec(1) }, new object[] { FullSpec(1).SpawnableTileInfos[0] }, new object[] { FullSpec(1).SpawnTileLimits[0] },
-        new object[] { FullSpec(1).UnderlayObjects[0] }, new object[] { new KeyValuePair<int, int>(5, -10) }, new object[] { Portal.Type.B },
-        new object[] { new KeyValuePair<int, List<int>>(3, new List<int> { 0, 2 }) },
-    };
+        var spec = FullSpec(1);
+        return new[]
+        {
+            new object[] { spec.clearCondition }, new object[] { spec.MultiTiles[0] }, new object[] { spec.PortalList[0] },
+            new object[] { spec }, new object[] { spec.SpawnableTileInfos[0] }, new object[] { spec.SpawnTileLimits[0] },
+            new object[] { spec.UnderlayObjects[0] }, new object[] { new KeyValuePair<int, int>(5, -10) }, new object[] { Portal.Type.B },
+            new object[] { new KeyValuePair<int, List<int>>(3, new List<int> { 0, 2 }) },
+        };
+    }
 
     [Theory]
     [MemberData(nameof(OtherTypes))]
