@@ -65,10 +65,8 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 // so duplicate keys in the input abort the read.
                 do
                 {
-                    KeyValuePair<int, int> newItem = default(KeyValuePair<int, int>);
-                    KeyValuePair<int, int> oldValue = newItem;
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                    newItem = this.Read(oldValue, reader);
+                    KeyValuePair<int, int> newItem = this.Read(default(KeyValuePair<int, int>), reader);
                     ProtoReader.EndSubItem(token, reader);
                     ((ICollection<KeyValuePair<int, int>>)lstValue).Add(newItem);
                 }
@@ -154,33 +152,27 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
             {
             case 1:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
-                int num = reader.ReadInt32();
-                obj.ID = num;
+                obj.ID = reader.ReadInt32();
                 continue;
             case 2:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
-                int num2 = reader.ReadInt32();
-                obj.Count = num2;
+                obj.Count = reader.ReadInt32();
                 continue;
             case 3:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
-                int num3 = reader.ReadInt32();
-                obj.TopLeftRow = num3;
+                obj.TopLeftRow = reader.ReadInt32();
                 continue;
             case 4:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
-                int num4 = reader.ReadInt32();
-                obj.TopLeftColumn = num4;
+                obj.TopLeftColumn = reader.ReadInt32();
                 continue;
             case 5:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
-                int num5 = reader.ReadInt32();
-                obj.BottomRightRow = num5;
+                obj.BottomRightRow = reader.ReadInt32();
                 continue;
             case 6:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
-                int num6 = reader.ReadInt32();
-                obj.BottomRightColumn = num6;
+                obj.BottomRightColumn = reader.ReadInt32();
                 continue;
             default:
                 if (obj == null) { obj = new ProtoBufClientData.MultiTile(); ProtoReader.NoteObject(obj, reader); }
@@ -256,18 +248,15 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 continue;
             case 2:
                 if (obj == null) { obj = new ProtoBufClientData.Portal(); ProtoReader.NoteObject(obj, reader); }
-                int num = reader.ReadInt32();
-                obj.ID = num;
+                obj.ID = reader.ReadInt32();
                 continue;
             case 3:
                 if (obj == null) { obj = new ProtoBufClientData.Portal(); ProtoReader.NoteObject(obj, reader); }
-                int num2 = reader.ReadInt32();
-                obj.Row = num2;
+                obj.Row = reader.ReadInt32();
                 continue;
             case 4:
                 if (obj == null) { obj = new ProtoBufClientData.Portal(); ProtoReader.NoteObject(obj, reader); }
-                int num3 = reader.ReadInt32();
-                obj.Column = num3;
+                obj.Column = reader.ReadInt32();
                 continue;
             default:
                 if (obj == null) { obj = new ProtoBufClientData.Portal(); ProtoReader.NoteObject(obj, reader); }
@@ -343,8 +332,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 continue;
             case 2:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpecInfo(); ProtoReader.NoteObject(obj, reader); }
-                int num = reader.ReadInt32();
-                obj.version = num;
+                obj.version = reader.ReadInt32();
                 continue;
             default:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpecInfo(); ProtoReader.NoteObject(obj, reader); }
@@ -596,66 +584,54 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
             {
             case 1:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num = reader.ReadInt32();
-                obj.Number = num;
+                obj.Number = reader.ReadInt32();
                 continue;
             case 2:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num2 = reader.ReadInt32();
-                obj.Column = num2;
+                obj.Column = reader.ReadInt32();
                 continue;
             case 3:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num3 = reader.ReadInt32();
-                obj.Row = num3;
+                obj.Row = reader.ReadInt32();
                 continue;
             case 4:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num4 = reader.ReadInt32();
-                obj.MoveLimit = num4;
+                obj.MoveLimit = reader.ReadInt32();
                 continue;
             case 5:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num5 = reader.ReadInt32();
-                obj.ScoreLimit = num5;
+                obj.ScoreLimit = reader.ReadInt32();
                 continue;
             case 6:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num6 = reader.ReadInt32();
-                obj.TileWidth = num6;
+                obj.TileWidth = reader.ReadInt32();
                 continue;
             case 7:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num7 = reader.ReadInt32();
-                obj.TileHeight = num7;
+                obj.TileHeight = reader.ReadInt32();
                 continue;
             case 8:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num8 = reader.ReadInt32();
-                obj.Star1Score = num8;
+                obj.Star1Score = reader.ReadInt32();
                 continue;
             case 9:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num9 = reader.ReadInt32();
-                obj.Star2Score = num9;
+                obj.Star2Score = reader.ReadInt32();
                 continue;
             case 10:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num10 = reader.ReadInt32();
-                obj.Star3Score = num10;
+                obj.Star3Score = reader.ReadInt32();
                 continue;
             case 11:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
-                int num11 = reader.ReadInt32();
-                obj.StarMaxScore = num11;
+                obj.StarMaxScore = reader.ReadInt32();
                 continue;
             case 12:
                 if (obj == null) { obj = new ProtoBufClientData.StageSpec(); ProtoReader.NoteObject(obj, reader); }
                 // The existing clear condition is passed in. A repeated field 12 therefore merges
                 // into the same object instead of replacing it.
-                ProtoBufClientData.ClearCondition oldValue12 = obj.clearCondition;
                 SubItemToken token3 = ProtoReader.StartSubItem(reader);
-                ProtoBufClientData.ClearCondition newValue12 = this.Read(oldValue12, reader);
+                ProtoBufClientData.ClearCondition newValue12 = this.Read(obj.clearCondition, reader);
                 ProtoReader.EndSubItem(token3, reader);
                 if(newValue12 != null)
                 {
@@ -672,10 +648,9 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 do
                 {
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                // TileInfo is a struct. Each element starts from its default value, and the copy
-                // returned by Read is what gets added.
-                ProtoBufClientData.TileInfo val13; val13 = default(ProtoBufClientData.TileInfo);
-                    lstValue13.Add(this.Read(val13, reader));
+                    // TileInfo is a struct. Each element starts from its default value, and the copy
+                    // returned by Read is what gets added.
+                    lstValue13.Add(this.Read(default(ProtoBufClientData.TileInfo), reader));
                     ProtoReader.EndSubItem(token, reader);
                 }
                 while (reader.TryReadFieldHeader(_fieldNumber13));
@@ -694,10 +669,8 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 int _fieldNumber14 = reader.FieldNumber;
                 do
                 {
-                    KeyValuePair<int, List<int>> newItem = default(KeyValuePair<int, List<int>>);
-                    KeyValuePair<int, List<int>> oldValue = newItem;
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                    newItem = this.Read(oldValue, reader);
+                    KeyValuePair<int, List<int>> newItem = this.Read(default(KeyValuePair<int, List<int>>), reader);
                     ProtoReader.EndSubItem(token, reader);
                     ((ICollection<KeyValuePair<int, List<int>>>)lstValue14).Add(newItem);
                 }
@@ -716,8 +689,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 do
                 {
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                ProtoBufClientData.TileLimit val15; val15 = default(ProtoBufClientData.TileLimit);
-                    lstValue15.Add(this.Read(val15, reader));
+                    lstValue15.Add(this.Read(default(ProtoBufClientData.TileLimit), reader));
                     ProtoReader.EndSubItem(token, reader);
                 }
                 while (reader.TryReadFieldHeader(_fieldNumber15));
@@ -735,8 +707,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 do
                 {
                     SubItemToken token = ProtoReader.StartSubItem(reader);
-                ProtoBufClientData.TileInfo val16; val16 = default(ProtoBufClientData.TileInfo);
-                    lstValue16.Add(this.Read(val16, reader));
+                    lstValue16.Add(this.Read(default(ProtoBufClientData.TileInfo), reader));
                     ProtoReader.EndSubItem(token, reader);
                 }
                 while (reader.TryReadFieldHeader(_fieldNumber16));
@@ -912,20 +883,16 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
             switch (fieldNumber)
             {
             case 1:
-                int num = reader.ReadInt32();
-                obj.kind = num;
+                obj.kind = reader.ReadInt32();
                 continue;
             case 2:
-                int num2 = reader.ReadInt32();
-                obj.color = num2;
+                obj.color = reader.ReadInt32();
                 continue;
             case 3:
-                byte num3 = reader.ReadByte();
-                obj.count = num3;
+                obj.count = reader.ReadByte();
                 continue;
             case 4:
-                int num4 = reader.ReadInt32();
-                obj.probability = num4;
+                obj.probability = reader.ReadInt32();
                 continue;
             default:
                 reader.SkipField();
@@ -972,20 +939,16 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
             switch (fieldNumber)
             {
             case 1:
-                int num = reader.ReadInt32();
-                obj.kind = num;
+                obj.kind = reader.ReadInt32();
                 continue;
             case 2:
-                int num2 = reader.ReadInt32();
-                obj.color = num2;
+                obj.color = reader.ReadInt32();
                 continue;
             case 3:
-                int num3 = reader.ReadInt32();
-                obj.maxInBoard = num3;
+                obj.maxInBoard = reader.ReadInt32();
                 continue;
             case 4:
-                int num4 = reader.ReadInt32();
-                obj.maxInStage = num4;
+                obj.maxInStage = reader.ReadInt32();
                 continue;
             default:
                 reader.SkipField();
@@ -1056,38 +1019,31 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
             {
             case 1:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num = reader.ReadInt32();
-                obj.ID = num;
+                obj.ID = reader.ReadInt32();
                 continue;
             case 2:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num2 = reader.ReadInt32();
-                obj.TopLeftRow = num2;
+                obj.TopLeftRow = reader.ReadInt32();
                 continue;
             case 3:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num3 = reader.ReadInt32();
-                obj.TopLeftColumn = num3;
+                obj.TopLeftColumn = reader.ReadInt32();
                 continue;
             case 4:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num4 = reader.ReadInt32();
-                obj.BottomRightRow = num4;
+                obj.BottomRightRow = reader.ReadInt32();
                 continue;
             case 5:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num5 = reader.ReadInt32();
-                obj.BottomRightColumn = num5;
+                obj.BottomRightColumn = reader.ReadInt32();
                 continue;
             case 6:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num6 = reader.ReadInt32();
-                obj.SizeID = num6;
+                obj.SizeID = reader.ReadInt32();
                 continue;
             case 7:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
-                int num7 = reader.ReadInt32();
-                obj.SpriteID = num7;
+                obj.SpriteID = reader.ReadInt32();
                 continue;
             default:
                 if (obj == null) { obj = new ProtoBufClientData.UnderlayObjectData(); ProtoReader.NoteObject(obj, reader); }
@@ -1295,7 +1251,6 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                 _k = reader.ReadInt32();
                 break;
             case 2:
-                var obj = _v;
                 if (_v == null) _v = new List<int>();
                 // Field 2 is accepted in two forms: one length-prefixed packed block, or one
                 // varint per entry. The writer above only produces the per-entry form, but both
@@ -1318,9 +1273,6 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                         _v.Add(reader.ReadInt32());
                     ProtoReader.EndSubItem(subToken, reader);
                 }
-                var _val_cand = obj == _v ? null : _v;
-                if(_val_cand != null)
-                    _v = _val_cand;
                 break;
             default:
                 reader.SkipField();
