@@ -1224,21 +1224,21 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
             case 4: result = this.Read((ProtoBufClientData.StageSpec)value, reader); break;
             // Keys 5, 6, 8, 9 and 10 are value types. Their wrappers substitute the default value
             // when no boxed value is supplied, because a null cannot be cast to a struct.
-            case 5: result = this._5(value, reader); break;
-            case 6: result = this._6(value, reader); break;
+            case 5: result = this.ReadTileInfo(value, reader); break;
+            case 6: result = this.ReadTileLimit(value, reader); break;
             case 7: result = this.Read((ProtoBufClientData.UnderlayObjectData)value, reader); break;
-            case 8: result = this._8(value, reader); break;
-            case 9: result = this._9(value, reader); break;
-            case 10: result = this._10(value, reader); break;
+            case 8: result = this.ReadIntPair(value, reader); break;
+            case 9: result = this.ReadPortalType(value, reader); break;
+            case 10: result = this.ReadIntListPair(value, reader); break;
         }
         // An unknown key returns null without reading anything.
         return result;
     }
-    internal object _5(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.TileInfo)value, reader); } else { ProtoBufClientData.TileInfo v; v = default(ProtoBufClientData.TileInfo); return this.Read(v, reader); } }
-    internal object _6(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.TileLimit)value, reader); } else { ProtoBufClientData.TileLimit v; v = default(ProtoBufClientData.TileLimit); return this.Read(v, reader); } }
-    internal object _8(object value, ProtoReader reader) { if(value != null){ return this.Read((System.Collections.Generic.KeyValuePair<int, int>)value, reader); } else { System.Collections.Generic.KeyValuePair<int, int> v; v = default(System.Collections.Generic.KeyValuePair<int, int>); return this.Read(v, reader); } }
-    internal object _9(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.Portal.Type)value, reader); } else { return this.Read(default(ProtoBufClientData.Portal.Type), reader); } }
-    internal object _10(object value, ProtoReader reader) { if(value != null){ return this.Read((System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<int>>)value, reader); } else { System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<int>> v; v = default(System.Collections.Generic.KeyValuePair<int, System.Collections.Generic.List<int>>); return this.Read(v, reader); } }
+    internal object ReadTileInfo(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.TileInfo)value, reader); } else { return this.Read(default(ProtoBufClientData.TileInfo), reader); } }
+    internal object ReadTileLimit(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.TileLimit)value, reader); } else { return this.Read(default(ProtoBufClientData.TileLimit), reader); } }
+    internal object ReadIntPair(object value, ProtoReader reader) { if(value != null){ return this.Read((KeyValuePair<int, int>)value, reader); } else { return this.Read(default(KeyValuePair<int, int>), reader); } }
+    internal object ReadPortalType(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.Portal.Type)value, reader); } else { return this.Read(default(ProtoBufClientData.Portal.Type), reader); } }
+    internal object ReadIntListPair(object value, ProtoReader reader) { if(value != null){ return this.Read((KeyValuePair<int, List<int>>)value, reader); } else { return this.Read(default(KeyValuePair<int, List<int>>), reader); } }
     private KeyValuePair<int, List<int>> Read(KeyValuePair<int, List<int>> key, ProtoReader reader)
     {
         int _k = key.Key;
