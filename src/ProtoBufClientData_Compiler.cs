@@ -1060,33 +1060,30 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
     /// </summary>
     private void Write(KeyValuePair<int, int> pair, ProtoWriter writer)
     {
-        int x = pair.Key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(x, writer);
-        int x2 = pair.Value;
+        ProtoWriter.WriteInt32(pair.Key, writer);
         ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(x2, writer);
+        ProtoWriter.WriteInt32(pair.Value, writer);
     }
-    private KeyValuePair<int, int> Read(KeyValuePair<int, int> key, ProtoReader reader)
+    private KeyValuePair<int, int> Read(KeyValuePair<int, int> pair, ProtoReader reader)
     {
         // A missing key or value keeps what the passed-in pair held. For the default pair that is
         // 0.
-        int _k = key.Key, _v = key.Value, field;
+        int key = pair.Key, value = pair.Value, field;
         while ((field = reader.ReadFieldHeader()) > 0)
         switch (field)
         {
             case 1:
-                _k = reader.ReadInt32();
+                key = reader.ReadInt32();
                 break;
             case 2:
-                _v = reader.ReadInt32();
+                value = reader.ReadInt32();
                 break;
             default:
                 reader.SkipField();
                 break;
         }
-        key = new KeyValuePair<int, int>(_k, _v);
-        return key;
+        return new KeyValuePair<int, int>(key, value);
     }
     /// <summary>
     /// Writes the enum on its own as field 1. Unlike the portal member, it writes A too, as 0.
@@ -1130,22 +1127,20 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
     }
     private void Write(KeyValuePair<int, List<int>> pair, ProtoWriter writer)
     {
-        int x = pair.Key;
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-        ProtoWriter.WriteInt32(x, writer);
+        ProtoWriter.WriteInt32(pair.Key, writer);
         // A null or empty list writes no field 2, only the key. Example: the pair (3, [0, 2])
         // writes key 3 and then two separate field-2 entries, 0 and 2. The pair (3, []) writes
         // only key 3 and reads back as (3, null).
-        List<int> arrValue = pair.Value;
-        if (arrValue != null)
+        List<int> values = pair.Value;
+        if (values != null)
         {
-            using (var iter = arrValue.GetEnumerator())
+            using (var iter = values.GetEnumerator())
             {
                 while (iter.MoveNext())
                 {
-                    int arrayValue = iter.Current;
                     ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-                    ProtoWriter.WriteInt32(arrayValue, writer);
+                    ProtoWriter.WriteInt32(iter.Current, writer);
                 }
             }
         }
@@ -1239,19 +1234,19 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
     internal object ReadIntPair(object value, ProtoReader reader) { if(value != null){ return this.Read((KeyValuePair<int, int>)value, reader); } else { return this.Read(default(KeyValuePair<int, int>), reader); } }
     internal object ReadPortalType(object value, ProtoReader reader) { if(value != null){ return this.Read((ProtoBufClientData.Portal.Type)value, reader); } else { return this.Read(default(ProtoBufClientData.Portal.Type), reader); } }
     internal object ReadIntListPair(object value, ProtoReader reader) { if(value != null){ return this.Read((KeyValuePair<int, List<int>>)value, reader); } else { return this.Read(default(KeyValuePair<int, List<int>>), reader); } }
-    private KeyValuePair<int, List<int>> Read(KeyValuePair<int, List<int>> key, ProtoReader reader)
+    private KeyValuePair<int, List<int>> Read(KeyValuePair<int, List<int>> pair, ProtoReader reader)
     {
-        int _k = key.Key;
-        List<int> _v = key.Value;
+        int key = pair.Key;
+        List<int> values = pair.Value;
         int field;
         while ((field = reader.ReadFieldHeader()) > 0)
         switch (field)
         {
             case 1:
-                _k = reader.ReadInt32();
+                key = reader.ReadInt32();
                 break;
             case 2:
-                if (_v == null) _v = new List<int>();
+                if (values == null) values = new List<int>();
                 // Field 2 is accepted in two forms: one length-prefixed packed block, or one
                 // varint per entry. The writer above only produces the per-entry form, but both
                 // read into the same list.
@@ -1260,7 +1255,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                     int _fieldNumber = reader.FieldNumber;
                     do
                     {
-                        _v.Add(reader.ReadInt32());
+                        values.Add(reader.ReadInt32());
                     }
                     while (reader.TryReadFieldHeader(_fieldNumber));
                 }
@@ -1270,7 +1265,7 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
                     // HasSubValue keeps returning true until the packed block's length is used up,
                     // so every varint in the block is added.
                     while (ProtoReader.HasSubValue(WireType.Variant, reader))
-                        _v.Add(reader.ReadInt32());
+                        values.Add(reader.ReadInt32());
                     ProtoReader.EndSubItem(subToken, reader);
                 }
                 break;
@@ -1281,7 +1276,6 @@ public sealed class ProtoBufClientData_Compiler : TypeModel
         // If field 2 never appeared, the value keeps what the passed-in pair held. For the default
         // pair that is null, so an empty list written above comes back as null, not as an empty
         // list.
-        key = new KeyValuePair<int, List<int>>(_k, _v);
-        return key;
+        return new KeyValuePair<int, List<int>>(key, values);
     }
 }
